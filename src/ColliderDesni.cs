@@ -17,10 +17,9 @@ public class ColliderDesni : MonoBehaviour
 	}
 
     /// <summary>
-    /// Unity calls only methods with its exact message names, so it never calls this one as
-    /// spelled.
+    /// Touching "ovde colider D" stops the player moving right.
     /// </summary>
-    void OnCollisionrEnter2D(Collision2D col)
+    void OnCollisionEnter2D(Collision2D col)
     {
         if (col.gameObject.name == "ovde colider D")
         {

@@ -18,7 +18,7 @@ public class ColliderKrivina1Skript : MonoBehaviour
 	}
 
     /// <summary>
-    /// On entering, sets kL to 1 and kG to 0; leaving restores only kL, so kG stays 0.
+    /// On entering, sets kL to 1 and kG to 0; leaving sets both back to 1.
     /// </summary>
     void OnTriggerEnter2D(Collider2D collaj5)
     {
@@ -28,5 +28,6 @@ public class ColliderKrivina1Skript : MonoBehaviour
     void OnTriggerExit2D(Collider2D collaj5)
     {
         igracina.kL = 1;
+        igracina.kG = 1;
     }
 }

@@ -85,12 +85,12 @@ public class Timer2 : MonoBehaviour
 
         brojZvezdica.text = igracina.brojZvezdica.ToString(); //prikazivanje int varijable sa igracine u UI.Text
 
-        // Integer division: 60 to 119 seconds gives 1, so 60 becomes 1 minute 0 seconds; a penalty
-        // that jumps past 119 skips this rollover.
-        if (vreme / 60 == 1)//znaci vreme ce da ide svake minute za jedan
+        // Rolls over whenever 60 seconds are reached, keeping the seconds past them (a +10 s penalty
+        // at 55 s gives 1 m 5 s).
+        if (vreme >= 60)//znaci vreme ce da ide svake minute za jedan
         {
             vremeMinuti++;
-            vreme = 0; // resetuj ga da bi se svaki minut povecavo za 1
+            vreme -= 60; // oduzmi minut da bi se svaki minut povecavo za 1
         }
 
         if (!igracina.nemaViseEsc)

@@ -165,7 +165,7 @@ public class imageNestani : MonoBehaviour
                     else if (Convert.ToInt32(inputField.text) != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
                     {
                         pogresioSi.enabled = true;
-                        pogresioSi.text = "Погрешио/la ла, покушај поново!"; //Pogresio/la si, probaj ponovo!
+                        pogresioSi.text = "Погрешио/ла си, покушај поново!"; //Pogresio/la si, probaj ponovo!
                         pogresioSi.color = Color.red;
                         inputField.text = string.Empty;
                         inputField.ActivateInputField();

@@ -131,19 +131,11 @@ public class zaustaviVremeNaCilju : MonoBehaviour
         ukupanBrojZvezdica = System.Convert.ToInt32(basBrZvezdica.text);
         // Total elapsed seconds, made from the timer's seconds and minutes parts.
         vremeNakonZvezda = nesto.vreme + (nesto.vremeMinuti * 60);
-        // Each two stars take one second off the total time, so every star counts as half a
-        // second. Example: 90 s with 7 stars gives 90 - 3.5 - 0.5 = 86 s. The odd branch subtracts
-        // another 0.5 on top of the float division 7/2 = 3.5.
-        if (ukupanBrojZvezdica % 2 == 0)
-        {
-            konacnoVreme = vremeNakonZvezda - (ukupanBrojZvezdica / 2);
-        }
-        else
-        {
-            konacnoVreme = vremeNakonZvezda - (ukupanBrojZvezdica / 2) - 0.5f;
-        }
-        // Splits the reduced time back into minutes and leftover seconds for display. Example: 86
-        // s gives 1 m and 26 s.
+        // Every star counts as half a second off the total time. Example: 90 s with 7 stars gives
+        // 90 - 3.5 = 86.5 s.
+        konacnoVreme = vremeNakonZvezda - (ukupanBrojZvezdica / 2);
+        // Splits the reduced time back into minutes and leftover seconds for display. Example:
+        // 86.5 s gives 1 m and 26.5 s.
         konacnoVremeM = Mathf.FloorToInt(konacnoVreme / 60f);
         konacnoVremeS = konacnoVreme % 60f;
 
