@@ -290,8 +290,8 @@ public class Scena
         return Ekran();
     }
 
-    /// <summary>The time, the player's position, each Text, Image, input field and animation shown, the
-    /// marked table row, the hidden objects and the sounds played since the last screen.</summary>
+    /// <summary>The time, the player's position, each Text, Image, input field, button, slider and animation shown,
+    /// the marked table row, the objects shown and hidden, and the sounds played since the last screen.</summary>
     public string Ekran()
     {
         StringBuilder ekran = new StringBuilder(FormattableString.Invariant($"-- t = {Time.time:0.00} s"));
@@ -324,11 +324,21 @@ public class Scena
             {
                 ekran.AppendLine(o.name + " animacija: " + string.Join(", ", a.TrueBools()));
             }
+            if (o.GetComponent<Button>() != null)
+            {
+                ekran.AppendLine("[dugme " + o.name + "]");
+            }
+            if (o.GetComponent<Slider>() is Slider slajder)
+            {
+                ekran.AppendLine(FormattableString.Invariant($"[{o.name} {slajder.value:0.##}]"));
+            }
             if (o.GetComponent<CanvasRenderer>()?.GetAlpha() > 0)
             {
                 ekran.AppendLine(o.name + " oznacen");
             }
         }
+        // Plain objects are only shown or hidden.
+        ekran.AppendLine("prikazano: " + string.Join(", ", Engine.Objects.Where(o => o.activeInHierarchy && o.GetComponent<Component>() == null).Select(o => o.name)));
         ekran.AppendLine("skriveno: " + string.Join(", ", Engine.Objects.Where(o => !o.activeSelf).Select(o => o.name)));
         if (Engine.played.Count > 0)
         {

@@ -55,6 +55,10 @@ public class TrkaTests : Igra
         Igraj("hold A 1.2");
         x = Polozaj("igrac").x;
         Assert.True(Igrac.klizimBool);
+        Engine.Press(KeyCode.Space);
+        Engine.Frame();
+        Assert.False(Igrac.pocniUsporavanje);
+        Engine.Release(KeyCode.Space);
         Igraj("wait 0.3");
         Assert.True(Polozaj("igrac").x < x - 1);
         Igraj("wait 0.3");
