@@ -215,15 +215,16 @@ public class Scena
     public static Scena Meni()
     {
         Engine.Reset();
+        Scena s = new Scena();
         ZaustaviVremeNaCiljuMeniVersion meni = Objekat("meni").AddComponent<ZaustaviVremeNaCiljuMeniVersion>();
         meni.samMeni = Objekat("samMeni");
         meni.highScor = Objekat("highScor");
-        new Scena().Povezi(meni);
+        s.Povezi(meni);
         UTabelu(meni, meni.highScor);
         Dugme("tabela", meni.samMeni, meni.AzurirajTabelu);
         Dugme("nazad", meni.highScor, meni.NazadUMeniIzTabele);
         Slajder(meni.samMeni);
-        return new Scena();
+        return s;
     }
 
     static float Broj(string s) => float.Parse(s, CultureInfo.InvariantCulture);

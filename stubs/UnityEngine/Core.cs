@@ -90,7 +90,6 @@ namespace UnityEngine
         /// <summary>"Horizontal": -1 with A or Left held, +1 with D or Right held.</summary>
         public static float GetAxis(string axisName)
         {
-            if (axisName != "Horizontal") throw new ArgumentException("Input axis " + axisName + " is not set up");
             float axis = 0;
             if (GetKey(KeyCode.A) || GetKey(KeyCode.LeftArrow)) axis--;
             if (GetKey(KeyCode.D) || GetKey(KeyCode.RightArrow)) axis++;

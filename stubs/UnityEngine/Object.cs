@@ -21,7 +21,6 @@ namespace UnityEngine
             foreach (GameObject go in Engine.objects)
             {
                 if (!go.activeInHierarchy) continue;
-                if (type.IsInstanceOfType(go)) return go;
                 Component c = go.GetComponent(type);
                 if (c != null) return c;
             }
