@@ -92,11 +92,9 @@ public class Scena
         }
     }
 
-    static Button Dugme(string ime, GameObject roditelj, Action klik)
+    static void Dugme(string ime, GameObject roditelj, Action klik)
     {
-        Button b = (Button)Napravi(typeof(Button), ime, roditelj);
-        b.onClick.AddListener(klik);
-        return b;
+        ((Button)Napravi(typeof(Button), ime, roditelj)).onClick.AddListener(klik);
     }
 
     /// <summary>The volume slider, with both its scripts on one Slider.</summary>
@@ -116,7 +114,7 @@ public class Scena
         // The pause menu's slider comes first, so that it takes the stored value before Timer2 hides the menu.
         GameObject zvukSlika = Objekat("zvukSlika");
         Slajder(zvukSlika);
-        Objekat("kamera", 0, 0).AddComponent<CameraController>();
+        Objekat("kamera").AddComponent<CameraController>();
 
         GameObject igrac = s.igrac = Objekat("igrac");
         igrac.AddComponent<Collider2D>();
