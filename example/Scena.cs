@@ -153,7 +153,6 @@ public class Scena
             z.malaZvezdica = malaZvezdica;
             daSeKreceZvezdaLD kretanje = zvezda.AddComponent<daSeKreceZvezdaLD>();
             kretanje.target = new[] { new Vector3(-1, 10 * i), new Vector3(1, 10 * i) };
-            s.Povezi(z);
         }
 
         Prepreka("zidLevo", 30).AddComponent<TriggerZaLevo>();
@@ -207,6 +206,8 @@ public class Scena
         timer.dugme1.onClick.AddListener(timer.NastavljamIgru);
         timer.dugme2.onClick.AddListener(kraj.otvoriTabeluIzMenija);
         Dugme("dalje", kraj.linija, kraj.Dalje);
+        // The scene's first frame runs the scripts' Start, as loading it in Unity does.
+        Engine.Frame();
         return s;
     }
 
@@ -222,6 +223,7 @@ public class Scena
         Dugme("tabela", meni.samMeni, meni.AzurirajTabelu);
         Dugme("nazad", meni.highScor, meni.NazadUMeniIzTabele);
         Slajder(meni.samMeni);
+        Engine.Frame();
         return s;
     }
 

@@ -23,18 +23,15 @@ public abstract class Igra : IDisposable
         Environment.SetEnvironmentVariable("PLAYERPREFS", null);
     }
 
-    /// <summary>Opens the scene and runs its first frame, as the example's start does.</summary>
     protected string Trka(params string[] komande)
     {
         scena = Scena.Trka();
-        Engine.Frame();
         return Igraj(komande);
     }
 
     protected string Meni(params string[] komande)
     {
         scena = Scena.Meni();
-        Engine.Frame();
         return Igraj(komande);
     }
 

@@ -47,7 +47,6 @@ namespace UnityEngine
     {
         /// <summary>The frame's step times timeScale.</summary>
         public static float deltaTime;
-        public static float unscaledDeltaTime;
         public static float time;
         public static float timeScale = 1;
     }
