@@ -206,6 +206,7 @@ public class Scena
         timer.dugme1.onClick.AddListener(timer.NastavljamIgru);
         timer.dugme2.onClick.AddListener(kraj.otvoriTabeluIzMenija);
         Dugme("dalje", kraj.linija, kraj.Dalje);
+        Dugme("nazad", kraj.highScor, () => kraj.highScor.SetActive(false));
         // The scene's first frame runs the scripts' Start, as loading it in Unity does.
         Engine.Frame();
         return s;

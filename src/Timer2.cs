@@ -141,7 +141,7 @@ public class Timer2 : MonoBehaviour
     private IEnumerator LoseTime()
     {
 
-        // vreme only goes up here or resets to 0 at a minute, so the loop runs for the life of the
+        // vreme only goes up here or drops by 60 at a minute, so the loop runs for the life of the
         // object.
         while (vreme > -4)
         {

@@ -265,8 +265,10 @@ public class TrkaTests : Igra
         Assert.False(timer.pauzaMeni.enabled);
         Igraj("press Escape", "click dugme2");
         Assert.True(Objekat("highScor").activeSelf);
+        Igraj("click dugme1", "click nazad");
+        Assert.False(Objekat("highScor").activeSelf);
 
-        Igraj("press Escape", "touch cilj", "press Escape");
+        Igraj("touch cilj", "press Escape");
         Assert.False(timer.pauzaMeni.enabled);
     }
 
