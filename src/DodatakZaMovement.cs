@@ -68,10 +68,11 @@ public class DodatakZaMovement : MonoBehaviour
             igracina.zakoci = 0.5f;
             bar.SetBool("pustiBar", true);
         }
-        // The brake ends either on release or once the counter reaches 3.
+        // The brake ends either on release or once the counter reaches 3; a release with no brake
+        // running, or after its cooldown has started, ends nothing.
         if (Input.GetKeyUp(KeyCode.Space) || igracina.brojacZaUsporavanje >= 3)
         {
-            if (neZastavica && tajmer.otvorioSeMeni == false && igracina.neMozeLDnastartu)
+            if (neZastavica && tajmer.otvorioSeMeni == false && igracina.neMozeLDnastartu && zaUsporenje && boolNakonKocenja == false)
             {
                 zvukUsporavanje.Stop();
                 igracina.zabranaZukaDokUsporavam = false;

@@ -49,8 +49,8 @@ public class ImNestaniVol2 : MonoBehaviour
             if (Input.GetKey(KeyCode.Return))
             {
                 // Uses the displayed texts, since the fields change every frame; non-numeric input
-                // throws.
-                if (Convert.ToInt32(inputField.text) == Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                // counts as a wrong answer.
+                if (int.TryParse(inputField.text, out int odgovor) && odgovor == Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
                 {
                     igracina.daBudeNula = 1.4f;
                     igracina.daBudeNulaLevoDesno = 1.4f;
@@ -67,7 +67,7 @@ public class ImNestaniVol2 : MonoBehaviour
                     pogresioSi.text = string.Empty;
 
                 }
-                else if (Convert.ToInt32(inputField.text) != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                else if (!int.TryParse(inputField.text, out odgovor) || odgovor != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
                 {
                     pogresioSi.enabled = true;
                     pogresioSi.text = "Pogresio/la si, probaj ponovo!";

@@ -50,9 +50,9 @@ public class ImageNestani2 : MonoBehaviour
         {
             if  (Input.GetKey(KeyCode.Return))
             {
-                // Compares against the displayed factors; non-numeric input makes Convert.ToInt32
-                // throw.
-                if (Convert.ToInt32(inputField.text) == Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                // Compares against the displayed factors; non-numeric input counts as a wrong
+                // answer.
+                if (int.TryParse(inputField.text, out int odgovor) && odgovor == Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
                 {
                    igracina.daBudeNula = 1;
                     igracina.daBudeNulaLevoDesno = 1;
@@ -69,7 +69,7 @@ public class ImageNestani2 : MonoBehaviour
                     pogresioSi.text = string.Empty;
 
                 }
-                else if (Convert.ToInt32(inputField.text) != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                else if (!int.TryParse(inputField.text, out odgovor) || odgovor != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
                 {
                     pogresioSi.enabled = true;
                     pogresioSi.text = "Pogresio/la si, probaj ponovo!";

@@ -44,15 +44,15 @@ public class ZvezdaNestani : MonoBehaviour
     void Update()
     {//Update method called on every frame
         //Adds functionality so that when more stars are picked - they pass one by one above the 3D object - with their animation
-        if (igracina.daSePovecaZvezdicaGore)
+        if (igracina.daSePovecaZvezdicaGore && brojac == 0)
         {
             brojilo = true;
-            // Each frame that the flag is still set starts another counting coroutine until the
-            // else branch below clears it.
+            // Only a star that is not counting yet starts the counting coroutine, so the flag
+            // staying set on the next frames does not push brojac on.
             StartCoroutine("brojanjeZaZvezdicuGore");
         }
         // With the counter going up by 1 every half second, the pop lasts only while brojac is 1,
-        // which is about half a second to a second of real time.
+        // which is about half a second of real time.
         if(brojac > 0 && brojac < 2)
         {
             malaZvezdica.SetBool("zvezdicaDaSePoveca", true);

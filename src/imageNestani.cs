@@ -120,8 +120,8 @@ public class imageNestani : MonoBehaviour
                     if (Input.GetKey(KeyCode.Return) || Input.GetKey(KeyCode.KeypadEnter))
                     {
                         // Compares against the shown factor texts rather than proizvod, which
-                        // changes each frame; non-numeric input makes Convert.ToInt32 throw.
-                        if (Convert.ToInt32(inputField.text) == Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                        // changes each frame; non-numeric input counts as a wrong answer.
+                        if (int.TryParse(inputField.text, out int odgovor) && odgovor == Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
                         {
                             uspeoSiTebra.Play();
                             igracind.neZastavica = true;
@@ -162,7 +162,7 @@ public class imageNestani : MonoBehaviour
                         igracina.neMozeMeni = true;
 
                     }
-                    else if (Convert.ToInt32(inputField.text) != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                    else if (!int.TryParse(inputField.text, out odgovor) || odgovor != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
                     {
                         pogresioSi.enabled = true;
                         pogresioSi.text = "Погрешио/ла си, покушај поново!"; //Pogresio/la si, probaj ponovo!

@@ -237,6 +237,11 @@ public class TrkaTests : Igra
         Assert.Equal(0, Objekat("zvezda1").GetComponent<daSeKreceZvezdaLD>().speed);
         Assert.True(Objekat("zvezda1").GetComponent<Animator>().GetBool("zvezdaCuknuta"));
         Assert.True(Objekat("malaZvezdica").GetComponent<Animator>().GetBool("zvezdicaDaSePoveca"));
+        Igraj("wait 0.3");
+        Assert.Equal(1, Objekat("zvezda1").GetComponent<ZvezdaNestani>().brojac);
+        Assert.Equal(1, Objekat("zvezda2").GetComponent<ZvezdaNestani>().brojac);
+        Igraj("wait 0.3");
+        Assert.False(Objekat("malaZvezdica").GetComponent<Animator>().GetBool("zvezdicaDaSePoveca"));
 
         Igraj("leave zvezda1", "touch zvezda1");
         Assert.Equal("1", Skripta<Timer2>().brojZvezdica.text);
