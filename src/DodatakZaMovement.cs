@@ -72,7 +72,7 @@ public class DodatakZaMovement : MonoBehaviour
         // running, or after its cooldown has started, ends nothing.
         if (Input.GetKeyUp(KeyCode.Space) || igracina.brojacZaUsporavanje >= 3)
         {
-            if (neZastavica && tajmer.otvorioSeMeni == false && igracina.neMozeLDnastartu && zaUsporenje && boolNakonKocenja == false)
+            if (neZastavica && tajmer.otvorioSeMeni == false && igracina.neMozeLDnastartu && igracina.pocniUsporavanje)
             {
                 zvukUsporavanje.Stop();
                 igracina.zabranaZukaDokUsporavam = false;
