@@ -44,7 +44,7 @@ public class ImNestaniVol2 : MonoBehaviour
         brojZaRacunanje2 = UnityEngine.Random.Range(2, 10);
         proizvod = brojZaRacunanje1 * brojZaRacunanje2;
 
-        if (inputField.text.ToString() != string.Empty)
+        if (inputField.text != string.Empty)
         {
             if (Input.GetKey(KeyCode.Return))
             {

@@ -113,7 +113,7 @@ public class imageNestani : MonoBehaviour
                     // Displays remaining seconds, e.g. incest 3 shows 7.
                     odbrojavanje.text = (10 - igracina.incest).ToString();
                 }
-                if (inputField.text.ToString() != string.Empty)
+                if (inputField.text != string.Empty)
                 {
                     // GetKey is true on every frame Enter is held, so a wrong answer is cleared
                     // and the empty-text check stops a repeat check.
