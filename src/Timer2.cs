@@ -38,7 +38,7 @@ public class Timer2 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        zvukSlika.gameObject.SetActive(false);
+        zvukSlika.SetActive(false);
 
         pauzaMeni.enabled = false; dugme1.gameObject.SetActive(false); dugme2.gameObject.SetActive(false);
         dugme3.gameObject.SetActive(false); dugme4.gameObject.SetActive(false);
@@ -104,7 +104,7 @@ public class Timer2 : MonoBehaviour
                     Time.timeScale = 0; //vreme prestaje da tece...
                 Cursor.visible = true;
                 pauzaMeni.enabled = true;
-                zvukSlika.gameObject.SetActive(true);
+                zvukSlika.SetActive(true);
                 dugme1.gameObject.SetActive(true);
                 dugme2.gameObject.SetActive(true);
                 dugme3.gameObject.SetActive(true);
@@ -113,7 +113,7 @@ public class Timer2 : MonoBehaviour
             else//inace se meni sakriva i igra nije pauzirana
             {
                 otvorioSeMeni = false;
-                zvukSlika.gameObject.SetActive(false);
+                zvukSlika.SetActive(false);
                 // Runs every frame while the menu is closed, so any timeScale set elsewhere is
                 // forced back to 1.
                 Time.timeScale = 1; //vreme pocinje da tece...

@@ -60,16 +60,16 @@ public class zaustaviVremeNaCilju : MonoBehaviour
         Cursor.visible = false;
         SakrijSliku(papirNaKraju);
         SakrijTekst(tvojSkorNijeNaTabeli);
-        OvaIgracina0.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina1.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina2.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina3.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina4.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina5.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina6.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina7.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina8.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
-        OvaIgracina9.gameObject.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina0.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina1.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina2.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina3.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina4.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina5.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina6.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina7.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina8.GetComponent<CanvasRenderer>().SetAlpha(0f);
+        OvaIgracina9.GetComponent<CanvasRenderer>().SetAlpha(0f);
 
         SakrijTekst(tvojeVremeNaKraju);
         SakrijTekst(brojZvezdica);
@@ -248,7 +248,7 @@ public class zaustaviVremeNaCilju : MonoBehaviour
             if (k < 10)
             {
                 zvezdica = GameObject.FindWithTag("OvaIgracina" + k);
-                zvezdica.gameObject.GetComponent<CanvasRenderer>().SetAlpha(1f);
+                zvezdica.GetComponent<CanvasRenderer>().SetAlpha(1f);
             }
             else
             {

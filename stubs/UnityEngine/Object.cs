@@ -42,8 +42,6 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public GameObject gameObject => this;
-
         public bool activeInHierarchy =>
             activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
