@@ -78,10 +78,10 @@ public class TrkaTests : Igra
     [Fact]
     public void KocnicaUsporavaPaPuzCekaTriSekunde()
     {
-        string ekran = Trka("wait 4");
+        Trka("wait 4");
         float y = Polozaj("igrac").y;
         Engine.Press(KeyCode.Space);
-        ekran = Igraj("wait 1.5");
+        string ekran = Igraj("wait 1.5");
         Assert.Contains("zvuk: zvukUsporavanje", ekran);
         Assert.Equal(0.5f, Igrac.zakoci);
         Assert.True(Objekat("bar").GetComponent<Animator>().GetBool("pustiBar"));
@@ -147,12 +147,12 @@ public class TrkaTests : Igra
         Assert.True(zastavica.ovaSlika.enabled);
         Assert.Equal("7", zastavica.odbrojavanje.text);
         Assert.Equal(0.025f, Igrac.daBudeNula);
-        string ekran = Igraj("hold A 0.5");
+        Igraj("hold A 0.5");
         Assert.Equal(0, Polozaj("igrac").x);
         Assert.False(Objekat("igrac").GetComponent<Animator>().GetBool("Left"));
         Igraj("press Escape");
         Assert.Equal(1, Time.timeScale);
-        ekran = Igraj("wait 3.5");
+        string ekran = Igraj("wait 3.5");
         Assert.Contains("zvuk: zvukZaPocetakOdb", ekran);
 
         Igraj("type " + Odgovor(zastavica.prviBroj, zastavica.drugiBroj), "press Return");
