@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The menu scene's jobs, and the volume that every scene shares.</summary>
+/// <summary>The menu scene's high score table, and the volume that every scene shares.</summary>
 public class MeniTests : Igra
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The race scene's jobs, played as a player plays them.</summary>
+/// <summary>The race scene, played as a player plays it.</summary>
 public class TrkaTests : Igra
 {
     [Fact]
