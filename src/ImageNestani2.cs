@@ -69,7 +69,7 @@ public class ImageNestani2 : MonoBehaviour
                     pogresioSi.text = string.Empty;
 
                 }
-                else if (!int.TryParse(inputField.text, out odgovor) || odgovor != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                else
                 {
                     pogresioSi.enabled = true;
                     pogresioSi.text = "Pogresio/la si, probaj ponovo!";

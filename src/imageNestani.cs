@@ -162,7 +162,7 @@ public class imageNestani : MonoBehaviour
                         igracina.neMozeMeni = true;
 
                     }
-                    else if (!int.TryParse(inputField.text, out odgovor) || odgovor != Convert.ToInt32(prviBroj.text) * Convert.ToInt32(drugiBroj.text))
+                    else
                     {
                         pogresioSi.enabled = true;
                         pogresioSi.text = "Погрешио/ла си, покушај поново!"; //Pogresio/la si, probaj ponovo!
